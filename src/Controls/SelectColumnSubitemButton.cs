@@ -22,7 +22,7 @@ namespace Lid57xHistoryExtractor.Controls
         {
             Text = dataCollection.GetFieldName(fieldIndex);
             // The check image marks a visible column, and no image marks a hidden one.
-            Image = dataCollection.GetFieldVisibility(fieldIndex) ? Resources.accept : null;
+            Image = dataCollection.GetFieldVisibility(fieldIndex) ? Properties.Resources.accept : null;
             ImagePosition = eImagePosition.Left;
             ButtonStyle = eButtonStyle.ImageAndText;
             ImageFixedSize = new System.Drawing.Size(16, 16);
@@ -58,7 +58,7 @@ namespace Lid57xHistoryExtractor.Controls
             // stays correct if visibility is changed elsewhere.
             bool visibilty = !dataCollection.GetFieldVisibility(fieldIndex);
             dataCollection.SetFieldVisibility(fieldIndex, visibilty);
-            Image = visibilty ? Resources.accept : null;
+            Image = visibilty ? Properties.Resources.accept : null;
 
             // The grid has to be rebuilt because its columns are created only from the visibility
             // flags during RefreshData.

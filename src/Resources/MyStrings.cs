@@ -106,7 +106,7 @@ namespace Lid57xHistoryExtractor.Resources
         /// </summary>
         public string ErrorGetPortStatus => Get(KeyErrGetPortStatus);
 
-        private const string KeyErrSetPortStatus = "error_get_port_status";
+        private const string KeyErrSetPortStatus = "error_set_port_status";
         /// <summary>
         /// Failed to set the port status.
         /// </summary>

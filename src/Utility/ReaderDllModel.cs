@@ -75,7 +75,7 @@ namespace Lid57xHistoryExtractor.Utility
         /// <returns></returns>
         private bool CheckDLLError(int nReturn, out string error, out string title)
         {
-            AppSettingsProvider appSettingsProvider = AppSettingsProvider.Settings;
+            Settings.AppSettings appSettings = AppSettingsProvider.Settings;
 
             bool retVal = false;
             error = "";
@@ -219,7 +219,7 @@ namespace Lid57xHistoryExtractor.Utility
             string title = "";
             if (CheckDLLError(nReturn, out err, out title))
             {
-                AppSettingsProvider appSettingsProvider = AppSettingsProvider.Settings;
+                Settings.AppSettings appSettings = AppSettingsProvider.Settings;
 
                 string[] identifiers = convert(arrIndex);
                 string[] tagTypes = convert(arrTagType);

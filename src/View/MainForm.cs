@@ -62,7 +62,7 @@ namespace Lid57xHistoryExtractor.View
             string caption = e.ShortMessage;
             MessageBoxButtons button = MessageBoxButtons.OK;
             // Any level other than Information or Warning is shown with the error icon.
-            MessageBoxIcon icon = (e.Level == NotificationLevel.Information) ? MessageBoxIcon.Information : (e.Level == NotificationLevel.Warning) ? MessageBoxIcon.Warning : MessageBoxIcon.Error;
+            MessageBoxIcon icon = (e.Level == NotificationLevel.Info) ? MessageBoxIcon.Information : (e.Level == NotificationLevel.Warning) ? MessageBoxIcon.Warning : MessageBoxIcon.Error;
             DevComponents.DotNetBar.MessageBoxEx.Show(message, caption, button, icon);
         }
 
