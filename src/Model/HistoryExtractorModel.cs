@@ -200,6 +200,8 @@ namespace Lid57xHistoryExtractor.Model
         {
             // Runs on the calling thread, unlike the reader operations.
             csv.SaveFile(filePath, DataSet);
+            // Saving sorts the data set in place, so the grid must follow its new order.
+            OnPropertyChanged(PROPERTY_DATASET);
         }
 
         /// <summary>
