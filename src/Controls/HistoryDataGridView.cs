@@ -37,32 +37,38 @@ namespace Lid57xHistoryExtractor.Controls
                 // Columns are rebuilt on every refresh so that visibility changes take effect.
                 Columns.Clear();
 
-                // insert columns
-                for (var field = 0; field < dataCollection.ColumnCount; field++)
+                // The worker thread of a download fills this same collection, so columns and rows
+                // are built under its lock.
+                lock (dataCollection)
                 {
-                    if (dataCollection.GetFieldVisibility(field))
-                    {
-                        Columns.Add(dataCollection.GetFieldIdentifier(field), dataCollection.GetFieldName(field));
-                    }
-                }
-
-                // insert records
-                for (var item = 0; item < dataCollection.Count; item++)
-                {
-                    Rows.Add();
-                    var offset = 0;
+                    // insert columns
                     for (var field = 0; field < dataCollection.ColumnCount; field++)
                     {
                         if (dataCollection.GetFieldVisibility(field))
                         {
-                            // The grid holds only visible columns, so the field index is shifted
-                            // left by the number of hidden fields before it. For example, if field
-                            // 1 is hidden, field 3 goes into grid column 2.
-                            this[field - offset, item].Value = dataCollection.GetItemFieldValue(item, field);
+                            Columns.Add(dataCollection.GetFieldIdentifier(field), dataCollection.GetFieldName(field));
                         }
-                        else
+                    }
+
+                    // insert records; a grid without columns takes no rows, so none are added while
+                    // every column is hidden
+                    for (var item = 0; item < dataCollection.Count && Columns.Count > 0; item++)
+                    {
+                        Rows.Add();
+                        var offset = 0;
+                        for (var field = 0; field < dataCollection.ColumnCount; field++)
                         {
-                            offset++;
+                            if (dataCollection.GetFieldVisibility(field))
+                            {
+                                // The grid holds only visible columns, so the field index is shifted
+                                // left by the number of hidden fields before it. For example, if field
+                                // 1 is hidden, field 3 goes into grid column 2.
+                                this[field - offset, item].Value = dataCollection.GetItemFieldValue(item, field);
+                            }
+                            else
+                            {
+                                offset++;
+                            }
                         }
                     }
                 }
@@ -87,9 +93,12 @@ namespace Lid57xHistoryExtractor.Controls
 
             // remove from the highest index down so earlier removals don't shift later ones
             indices.Sort();
-            for (var pos = indices.Count - 1; pos >= 0; pos--)
+            lock (dataCollection)
             {
-                dataCollection.RemoveAt(indices[pos]);
+                for (var pos = indices.Count - 1; pos >= 0; pos--)
+                {
+                    dataCollection.RemoveAt(indices[pos]);
+                }
             }
 
             RefreshData();

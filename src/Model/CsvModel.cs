@@ -29,13 +29,14 @@ namespace Lid57xHistoryExtractor.Model
             {
                 try
                 {
-                    // The file is overwritten, not appended. If an exception is thrown, Close is
-                    // never reached, so the writer stays open.
-                    var stream = new StreamWriter(filename, false);
+                    // The file is overwritten, not appended. The writer is disposed when the try
+                    // block is left, also when an exception is thrown.
+                    using var stream = new StreamWriter(filename, false);
                     var lineFields = new List<string>();
 
                     // sort by Antenna ID and than by time. To receive the same row order as DevPilot and RFID Card
-                    dataCollection.Sort((t1, t2) => { var t1Time = t1.ReadTime; var t2Time = t2.ReadTime; int t1Value = t1.Identifier * 1000 + (int)t1Time.TotalSeconds; int t2Value = t2.Identifier * 1000 + (int)t2Time.TotalSeconds; return t1Value.CompareTo(t2Value); });
+                    // A day has 86400 seconds, so the identifier outweighs any time of the day.
+                    dataCollection.Sort((t1, t2) => { var t1Time = t1.ReadTime; var t2Time = t2.ReadTime; long t1Value = t1.Identifier * 86400L + (int)t1Time.TotalSeconds; long t2Value = t2.Identifier * 86400L + (int)t2Time.TotalSeconds; return t1Value.CompareTo(t2Value); });
 
                     if (settings.ExportColomnHeader)
                     {
@@ -163,9 +164,9 @@ namespace Lid57xHistoryExtractor.Model
         {
             if(AppSettingsProvider.Settings.ExportQuoted)
             {
-                // No escaping is done, so a field containing a quote character stays unchanged
-                // inside the wrapping quotes.
-                return "\"" + field + "\"";
+                // A quote character inside the field is doubled, so it stays inside the wrapping
+                // quotes when the file is read back.
+                return "\"" + field?.Replace("\"", "\"\"") + "\"";
             }
 
             return field;

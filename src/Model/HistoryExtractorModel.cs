@@ -94,9 +94,12 @@ namespace Lid57xHistoryExtractor.Model
         {
             // Removes items one at a time through RemoveAt rather than replacing the collection,
             // so objects holding this same instance, such as the grid, keep a valid reference.
-            while (DataSet.Count > 0)
+            lock (DataSet)
             {
-                DataSet.RemoveAt(0);
+                while (DataSet.Count > 0)
+                {
+                    DataSet.RemoveAt(0);
+                }
             }
 
             OnPropertyChanged(PROPERTY_DATASET);
@@ -113,19 +116,24 @@ namespace Lid57xHistoryExtractor.Model
                 // the UI thread. Listeners have to marshal to the UI before touching controls.
                 var records = readerDll.GetReaderHistory();
 
-                while (DataSet.Count > 0)
+                // The UI thread saves, clears, deletes from and shows the same DataSet, so each
+                // change or pass over it holds its lock.
+                lock (DataSet)
                 {
-                    DataSet.RemoveAt(0);
-                }
+                    while (DataSet.Count > 0)
+                    {
+                        DataSet.RemoveAt(0);
+                    }
 
-                for (var item = 0; item < records.Length; item++)
-                {
-                    DataSet.Add(records[item]);
-                }
+                    for (var item = 0; item < records.Length; item++)
+                    {
+                        DataSet.Add(records[item]);
+                    }
 
-                // Keeps the row-number column visibility in line with the export setting each time
-                // fresh data is loaded.
-                DataSet.SetFieldVisibility(DataSet.GetIndexOfField(DataSet.RowNumber), AppSettingsProvider.Settings.ExportRowNumbers);
+                    // Keeps the row-number column visibility in line with the export setting each
+                    // time fresh data is loaded.
+                    DataSet.SetFieldVisibility(DataSet.GetIndexOfField(DataSet.RowNumber), AppSettingsProvider.Settings.ExportRowNumbers);
+                }
 
                 OnPropertyChanged(PROPERTY_DATASET);
             });
@@ -183,7 +191,7 @@ namespace Lid57xHistoryExtractor.Model
         {
             // New threads do not take the caller's culture on .NET Framework 4.5, so it is copied
             // to keep formatting and resources consistent. The thread is a foreground thread and
-            // is not tracked, so operations can overlap.
+            // is not tracked, so operations can overlap; DataSet is changed only under its lock.
             var thread =
                 new Thread(new ThreadStart(action))
                 {
@@ -199,7 +207,10 @@ namespace Lid57xHistoryExtractor.Model
         public void SaveFile(string filePath)
         {
             // Runs on the calling thread, unlike the reader operations.
-            csv.SaveFile(filePath, DataSet);
+            lock (DataSet)
+            {
+                csv.SaveFile(filePath, DataSet);
+            }
             // Saving sorts the data set in place, so the grid must follow its new order.
             OnPropertyChanged(PROPERTY_DATASET);
         }
@@ -210,7 +221,10 @@ namespace Lid57xHistoryExtractor.Model
         /// <param name="recordIndex">record to remove</param>
         public void DeleteRecordAtIndex(int recordIndex)
         {
-            DataSet.RemoveAt(recordIndex);
+            lock (DataSet)
+            {
+                DataSet.RemoveAt(recordIndex);
+            }
         }
     }
 }

@@ -162,21 +162,21 @@ namespace Lid57xHistoryExtractor.Utility
         /// <returns></returns>
         public HistoryDataRecord[] GetReaderHistory()
         {
-            // Decodes as ASCII, cuts at the first NUL, splits on CR and drops empty entries. For
-            // example, "12\r\r34\0" gives ["12", "34"]. Because empty entries are removed, later
-            // entries move up one index.
+            // Decodes as ASCII, cuts at the first NUL and splits on CR. An empty entry is an empty
+            // field and keeps its record's index: "12\r\r34\0" gives ["12", "", "34"]. Only the
+            // empty entry after the last CR, or of an empty buffer, is dropped.
             Func<byte[], string[]> convert = (data) =>
             {
                 string s = Encoding.ASCII.GetString(data);
                 string[] arr = s.Substring(0, s.IndexOf('\0')).Split('\r');
                 List<string> list = new List<string>();
-                foreach(string x in arr)
+                for (int n = 0; n < arr.Length; n++)
                 {
-                    if (string.IsNullOrEmpty(x))
+                    if (n == arr.Length - 1 && string.IsNullOrEmpty(arr[n]))
                     {
                         continue;
                     }
-                    list.Add(x);
+                    list.Add(arr[n]);
                 }
                 return list.ToArray();
             };

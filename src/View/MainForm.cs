@@ -205,7 +205,7 @@ namespace Lid57xHistoryExtractor.View
         /// <param name="e"></param>
         private void DownloadSettingsClicked(object sender, EventArgs e)
         {
-            DownloadSettingsForm frm = new DownloadSettingsForm();
+            using DownloadSettingsForm frm = new DownloadSettingsForm();
             frm.CompleteMenuFlow = appSettings.DownloadCompleteMenuFlow;
             frm.MenuResultDecimal = appSettings.DownloadMenuResultDecimal;
             // Settings are copied back only on OK; any other result leaves the stored values

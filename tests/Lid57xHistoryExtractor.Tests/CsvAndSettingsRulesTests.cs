@@ -75,12 +75,14 @@ namespace Lid57xHistoryExtractor.Tests
             Add(2, "10:00:00", "Check", 1);
             Add(1, "09:00:05", "Weight", 60);
             Add(1, "09:00:00", "Dose", 26);
+            Add(3, "08:00:00", "Check", 2);
             string[] lines = Save();
 
-            Assert.Equal(2, lines.Length);
+            Assert.Equal(3, lines.Length);
             Assert.StartsWith("\"1\";\"1\";", lines[0]);
             Assert.EndsWith("\"Dose\";\"26\";\"None\";\"Weight\";\"60\"", lines[0]);
             Assert.StartsWith("\"2\";\"2\";", lines[1]);
+            Assert.StartsWith("\"3\";\"3\";", lines[2]);
             Assert.Equal("Done!", notices[notices.Count - 1].ShortMessage);
         }
 

@@ -39,10 +39,11 @@ namespace Lid57xHistoryExtractor.Tests
         [Fact]
         public void DownloadFillsTheGridWithTheReadersRecords()
         {
-            ui.Download(Reader.Record(1), Reader.Record(2, flow: "Health>Check", result: "FF"));
+            ui.Download(Reader.Record(1, flow: ""), Reader.Record(2, flow: "Health>Check", result: "FF"));
 
             Assert.Equal(2, ui.Grid.Rows.Count);
             Assert.Equal("2", ui.Cell(1, "Identifier"));
+            Assert.Equal("", ui.Cell(0, "Selected menu item"));
             Assert.Equal("Health>Check", ui.Cell(1, "Selected menu item"));
             Assert.Equal("255", ui.Cell(1, "Entered value"));
             Assert.True(ui.Enabled("Save history"));
@@ -91,6 +92,12 @@ namespace Lid57xHistoryExtractor.Tests
             Assert.Equal("Name1", ui.Cell(0, "Custom name"));
             ui.Click("Tag code");
             Assert.Contains("Tag code", ui.Headers);
+
+            var data = ui.Get<MainFormViewmodel>("viewmodel").GetDataSet();
+            data.SetFieldVisibility(data.GetIndexOfField(data.RowNumber), false);
+            foreach (string column in columns.Where(c => c != "Menu item level"))
+                ui.Click(column);
+            Assert.Empty(ui.Headers);
         }
 
         [Fact]

@@ -42,7 +42,7 @@ namespace Lid57xHistoryExtractor.Settings.Provider
                     }
                     // The file exists at this point, because it is created just above when
                     // missing. DTDs are ignored and no external resources are resolved.
-                    XmlReader reader = new XmlTextReader(new FileStream((g_szPath + g_szFilename), FileMode.Open)) { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };
+                    using XmlReader reader = new XmlTextReader(new FileStream((g_szPath + g_szFilename), FileMode.Open)) { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };
                     settings = (AppSettings)(ser.Deserialize(reader));
                     reader.Close();
                 }
