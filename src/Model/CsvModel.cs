@@ -36,7 +36,7 @@ namespace Lid57xHistoryExtractor.Model
 
                     // sort by Antenna ID and than by time. To receive the same row order as DevPilot and RFID Card
                     // A day has 86400 seconds, so the identifier outweighs any time of the day.
-                    dataCollection.Sort((t1, t2) => { var t1Time = t1.ReadTime; var t2Time = t2.ReadTime; long t1Value = t1.Identifier * 86400L + (int)t1Time.TotalSeconds; long t2Value = t2.Identifier * 86400L + (int)t2Time.TotalSeconds; return t1Value.CompareTo(t2Value); });
+                    dataCollection.Sort((t1, t2) => { long t1Value = t1.Identifier * 86400L + (int)t1.ReadTime.TotalSeconds; long t2Value = t2.Identifier * 86400L + (int)t2.ReadTime.TotalSeconds; return t1Value.CompareTo(t2Value); });
 
                     if (settings.ExportColomnHeader)
                     {

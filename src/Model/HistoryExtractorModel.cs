@@ -77,11 +77,9 @@ namespace Lid57xHistoryExtractor.Model
         /// <param name="e">Event arguments</param>
         private void SubModel_ProgressChanged(object sender, ProgressEventArgs e)
         {
-            var action = e.Action;
-
             // Only GET_HISTORY progress is forwarded. Progress for any other action from the
             // reader model is dropped.
-            if (action == GET_HISTORY)
+            if (e.Action == GET_HISTORY)
             {
                 OnProgressChanged(GET_HISTORY, e.Progress, e.Goal);
             }

@@ -70,7 +70,7 @@ namespace Lid57xHistoryExtractor.Viewmodel
             {
                 switch (e.PropertyName)
                 {
-                    case "DataSet":
+                    case HistoryExtractorModel.PROPERTY_DATASET:
                         // The first DataSet change after StartDownloadHistory is treated as the
                         // download result, and OnHistoryDownloaded clears the flag. Later changes,
                         // such as clearing the table or deleting a row, go to DataSetChanged.
