@@ -31,7 +31,7 @@ namespace Lid57xHistoryExtractor.Utility
         /// hold ASCII entries separated by CR and ended by a NUL, one entry per record.
         /// </summary>
         [DllImport("HistoryExtractor.dll", EntryPoint = "GetHistory")]
-        static extern int GetHistory(byte[] szIdentifier, byte[] szType, byte[] szCode, byte[] szDate, byte[] szTime, byte[] szMenuFlow, byte[] szMenuResult, byte[] szSpecialFunction, byte[] szCustomName, ref int nIdentifierLength, ref int nTypeLength, ref int nCodeLength, ref int nDateLength, ref int nTimeLength, ref int nMenuLength, ref int nResultLength, ref int nSpecialFunctionLength, ref int nCustomCodeLenght);
+        static extern int GetHistory(byte[] szIdentifier, byte[] szType, byte[] szCode, byte[] szDate, byte[] szTime, byte[] szMenuFlow, byte[] szMenuResult, byte[] szSpecialFunction, byte[] szCustomName, ref int nIdentifierLength, ref int nTypeLength, ref int nCodeLength, ref int nDateLength, ref int nTimeLength, ref int nMenuLength, ref int nResultLength, ref int nSpecialFunctionLength, ref int nCustomNameLength);
         [DllImport("HistoryExtractor.dll", EntryPoint = "ClearHistory")]
         public static extern int ClearHistory();
         [DllImport("HistoryExtractor.dll", EntryPoint = "EnableSaveMode")]
@@ -75,8 +75,6 @@ namespace Lid57xHistoryExtractor.Utility
         /// <returns></returns>
         private bool CheckDLLError(int nReturn, out string error, out string title)
         {
-            Settings.AppSettings appSettings = AppSettingsProvider.Settings;
-
             bool retVal = false;
             error = "";
             title = "";
@@ -219,8 +217,6 @@ namespace Lid57xHistoryExtractor.Utility
             string title = "";
             if (CheckDLLError(nReturn, out err, out title))
             {
-                Settings.AppSettings appSettings = AppSettingsProvider.Settings;
-
                 string[] identifiers = convert(arrIndex);
                 string[] tagTypes = convert(arrTagType);
                 string[] tagCodes = convert(arrTagNumber);
@@ -288,10 +284,8 @@ namespace Lid57xHistoryExtractor.Utility
                 // Identifier...
                 if (i < identifiers.Length)
                 {
-                    int ii;
                     // An unparseable identifier leaves 0.
-                    int.TryParse(identifiers[i], out ii);
-                    identifier = ii;
+                    int.TryParse(identifiers[i], out identifier);
                 }
 
                 // Type
@@ -338,7 +332,7 @@ namespace Lid57xHistoryExtractor.Utility
                             // With this setting on, the text is read as hexadecimal: "1A" gives
                             // 26. Invalid text throws FormatException, and too large a value
                             // throws OverflowException.
-                            menuResult = int.Parse(temp, System.Globalization.NumberStyles.HexNumber);
+                            menuResult = int.Parse(temp, NumberStyles.HexNumber);
                         }
                     }
                 }
@@ -384,7 +378,7 @@ namespace Lid57xHistoryExtractor.Utility
                 if (!isParsed)
                 {
                     // Datum NL 18-4-2022 8:36:47
-                    isParsed = DateTime.TryParse(d, new CultureInfo("nl-NL"), DateTimeStyles.None, out parsedDate); ;
+                    isParsed = DateTime.TryParse(d, new CultureInfo("nl-NL"), DateTimeStyles.None, out parsedDate);
                 }
 
                 // US en-US
@@ -392,7 +386,7 @@ namespace Lid57xHistoryExtractor.Utility
                 {
                     // en-US reads month first, so it only decides texts that neither the exact
                     // formats nor nl-NL accepted.
-                    isParsed = DateTime.TryParse(d, new CultureInfo("en-US"), DateTimeStyles.None, out parsedDate); ;
+                    isParsed = DateTime.TryParse(d, new CultureInfo("en-US"), DateTimeStyles.None, out parsedDate);
                 }
 
                 if (!isParsed)
