@@ -56,9 +56,9 @@ namespace Lid57xHistoryExtractor.Controls
         {
             // The state is read back from the collection on each click rather than cached, so it
             // stays correct if visibility is changed elsewhere.
-            bool visibilty = !dataCollection.GetFieldVisibility(fieldIndex);
-            dataCollection.SetFieldVisibility(fieldIndex, visibilty);
-            Image = visibilty ? Properties.Resources.accept : null;
+            bool visibility = !dataCollection.GetFieldVisibility(fieldIndex);
+            dataCollection.SetFieldVisibility(fieldIndex, visibility);
+            Image = visibility ? Properties.Resources.accept : null;
 
             // The grid has to be rebuilt because its columns are created only from the visibility
             // flags during RefreshData.
